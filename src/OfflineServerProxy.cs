@@ -20,6 +20,7 @@ namespace Pressurizer {
 				// Messages from the host are only queued here, and become readable on the next
 				// Update.
 				theOnlyClientProxy = new ClientProxy(SteamID.CurrentPlayer, m => messagesSentToClient.Enqueue(m));
+				Steam.GameLobbyJoinRequested += Callback_GameLobbyJoinRequested;
 				server.Entered(theOnlyClientProxy);
 			}
 			
