@@ -3,8 +3,8 @@ using ProtoBuf;
 namespace Pressurizer
 {
     /// <summary>
-    /// A mission archetype. On the wire only its ContentID is written, and reading it back gives the
-    /// registered instance.
+    /// A mission archetype. On the wire only its ContentID is written, and reading it back gives
+    /// the registered instance.
     /// </summary>
     [ProtoContract(Surrogate = typeof(ArchetypeSurrogate<MissionType>))]
     public sealed class MissionType : IArchetype
