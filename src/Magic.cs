@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using Impeller;
 using ProtoBuf;
 
@@ -32,6 +33,16 @@ namespace Pressurizer
         /// Shared registry for the whole process; entries are only ever added, never removed.
         /// </summary>
         private static readonly Dictionary<ContentID, IArchetype> Known = new Dictionary<ContentID, IArchetype>();
+
+        /// <summary>
+        /// The catalogs register themselves in their class constructors; running them here fills
+        /// the registry before its first lookup, whichever class a process touches first.
+        /// </summary>
+        static Archetypes()
+        {
+            RuntimeHelpers.RunClassConstructor(typeof(CardTypes).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(MissionTypes).TypeHandle);
+        }
 
         public static IArchetype GetByID(ContentID id)
         {

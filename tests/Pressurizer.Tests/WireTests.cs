@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Runtime.Loader;
 using Impeller;
 using Xunit;
 
@@ -70,6 +72,37 @@ namespace Pressurizer.Tests
             Assert.Equal(new[] { 1, 22, 59 }, missions.Select((mission) => (Int32)mission.ContentID.Instance));
             Assert.Equal(59, Archetypes.GetByType<MissionType>().Count());
             Assert.Equal(265, Archetypes.GetByType<CardType>().Count());
+        }
+
+        /// <summary>
+        /// Each load context holds its own copy of the registry, empty as in a new process.
+        /// </summary>
+        [Fact]
+        public void AFreshProcessReadsACardAndListsTheMissionsAsItsFirstStep()
+        {
+            var bytes = new MemoryStream();
+            ProtoBuf.Serializer.Serialize<LobbyClientMessage>(bytes, new LobbyClientMessage.NestedBattleClientMessage()
+            {
+                BattleClientMessage = new BattleClientMessage.AddUnit() { UnitCard = CardTypes.MusketMilitia, Position = new Index2(2, 5) },
+            });
+            bytes.Position = 0;
+
+            var context = new AssemblyLoadContext("reader");
+            var reader = context.LoadFromAssemblyPath(typeof(Archetypes).Assembly.Location);
+            dynamic nested;
+            using (context.EnterContextualReflection())
+            {
+                nested = ProtoBuf.Serializer.NonGeneric.Deserialize(reader.GetType("Pressurizer.LobbyClientMessage"), bytes);
+            }
+
+            Assert.Same(reader.GetType("Pressurizer.CardTypes").GetField("MusketMilitia").GetValue(null), nested.BattleClientMessage.UnitCard);
+            Assert.Equal(5, nested.BattleClientMessage.Position.Y);
+
+            var lister = new AssemblyLoadContext("lister").LoadFromAssemblyPath(typeof(Archetypes).Assembly.Location);
+            var missions = lister.GetType("Pressurizer.Archetypes").GetMethod("GetByType")
+                .MakeGenericMethod(lister.GetType("Pressurizer.MissionType")).Invoke(null, null);
+
+            Assert.Equal(59, ((System.Collections.IEnumerable)missions).Cast<Object>().Count());
         }
     }
 }
