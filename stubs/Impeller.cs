@@ -144,48 +144,11 @@ namespace Impeller
 namespace Impeller.Collections
 {
     /// <summary>
-    /// Holds either an A or a B, and remembers which.
+    /// Either an A or a B. Only the type is used here: nothing in this code makes or reads a
+    /// union, so it carries no members.
     /// </summary>
     [ProtoContract]
     public struct Union2<A, B>
     {
-        [ProtoMember(1)]
-        private Boolean holdsSecond;
-
-        [ProtoMember(2)]
-        private A first;
-
-        [ProtoMember(3)]
-        private B second;
-
-        public Boolean HoldsFirst { get { return !holdsSecond; } }
-
-        public A First
-        {
-            get
-            {
-                Verify.Require(!holdsSecond, "the union holds its second type");
-                return first;
-            }
-        }
-
-        public B Second
-        {
-            get
-            {
-                Verify.Require(holdsSecond, "the union holds its first type");
-                return second;
-            }
-        }
-
-        public static implicit operator Union2<A, B>(A value)
-        {
-            return new Union2<A, B>() { first = value };
-        }
-
-        public static implicit operator Union2<A, B>(B value)
-        {
-            return new Union2<A, B>() { holdsSecond = true, second = value };
-        }
     }
 }
