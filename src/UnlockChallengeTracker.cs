@@ -40,7 +40,10 @@ namespace Pressurizer
             {
                 if (Challenge.DeckChecker.Value(deck))
                 {
-                    ReportSuccess();
+                    if (Completed)
+                    {
+                        ReportSuccess();
+                    }
                 }
                 else
                 {

@@ -57,6 +57,15 @@ namespace Pressurizer.Tests
             Assert.True(passing.Completed);
             Assert.Equal(new[] { "MILESTONE: Iron Will unlocked" }, messages);
             Assert.Equal(new[] { Complete }, Row(passing));
+
+            messages.Clear();
+            var stillRequired = Track(new[] { On(hit) }, new AchievementEventChecker[0], Maybe.Just<Func<IEnumerable<CardType>, Boolean>>((deck) => true));
+            Assert.False(stillRequired.Completed);
+            Assert.Empty(messages);
+
+            stillRequired.RecordAchievementEvent(hit, new PlayerMirror());
+            Assert.True(stillRequired.Completed);
+            Assert.Equal(new[] { "MILESTONE: Iron Will unlocked" }, messages);
         }
 
         [Fact]
